@@ -1,0 +1,8 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Availability
+{
+    public enum State
+    {
+        Available,
+        Unavailable
+    }
+}

@@ -1,0 +1,12 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model
+{
+    public sealed class AutoRunCapabilities
+    {
+        public AutoRunCapabilities(bool isSupported)
+        {
+            IsSupported = isSupported;
+        }
+
+        public bool IsSupported { get; }
+    }
+}

@@ -1,0 +1,29 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model
+{
+    public enum ConnectionType
+    {
+        RtspRtpUnicast,
+        RtspsRtpUnicast,
+        RtspsSrtpUnicast,
+        RtspRtpMulticast,
+        RtspsRtpMulticast,
+        RtspsSrtpMulticast, 
+        RtspRtpInterleaved,
+        RtspsRtpInterleaved, 
+        RtspsSrtpInterleaved,
+        RtspRtpHttpTunneled,
+        RtspRtpHttpsTunneled,
+        RtspSrtpHttpsTunneled,
+        ProprietaryRtpUnicast,
+        ProprietarySrtpUnicast,
+        ProprietaryRtpMulticast,
+        ProprietarySrtpMulticast,
+        ProprietaryRtpTcp,
+        ProprietarySrtpTcp,
+        ProprietaryRtpHttpTunneled,
+        ProprietarySrtpHttpTunneled,
+        ProprietaryRtpHttpsTunneled,
+        ProprietarySrtpHttpsTunneled,
+        ProprietaryHttp
+    }
+}

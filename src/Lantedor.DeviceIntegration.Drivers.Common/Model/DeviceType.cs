@@ -1,0 +1,12 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model
+{
+    public enum DeviceType
+    {
+        Unknown,
+        Camera,
+        Decoder,
+        Dvr,
+        Encoder,
+        IoModule
+    }
+}

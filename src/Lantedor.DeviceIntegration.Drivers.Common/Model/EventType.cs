@@ -1,0 +1,36 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model
+{
+    public enum EventType
+    {
+        UnknownEvent,
+        AudioDetectionEvent,
+        CustomEvent,
+        DefocusDetectionEvent,
+        ExplosionEvent,
+        FaceDetectionEvent,
+        FogDetectionEvent,
+        GlassBreakingEvent,
+        GunShotEvent,
+        InputPinEvent,
+        IntrusionEvent,
+        LineCrossedEvent,
+        LoiteringEvent,
+        MotionDetectionEvent,
+        ObjectDetectedEvent,
+        ObjectEnteredEvent,
+        ObjectExitedEvent,
+        ObjectLeftBehindEvent,
+        ObjectRemovedEvent,
+        PeopleCountEvent,
+        ScreamEvent,
+        SignalLostEvent,
+        StorageFailureEvent,
+        StorageFormatEvent,
+        StorageFullEvent,
+        StorageInsertedEvent,
+        StorageRemovedEvent,
+        TamperingEvent,
+        TemperatureDetectionEvent,
+        TireScreechEvent,
+    }
+}

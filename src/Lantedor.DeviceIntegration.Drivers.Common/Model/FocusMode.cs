@@ -1,0 +1,9 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model
+{
+    public enum FocusMode
+    {
+        Auto,
+        Manual,
+        OneShotAutoFocus,
+    }
+}

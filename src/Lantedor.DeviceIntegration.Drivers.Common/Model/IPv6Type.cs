@@ -1,0 +1,9 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model
+{
+    public enum IPv6Type
+    {
+        LinkLocal,
+        Automatic,
+        Static
+    }
+}

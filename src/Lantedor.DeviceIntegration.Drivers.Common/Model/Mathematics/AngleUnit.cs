@@ -1,0 +1,8 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics
+{
+    public enum AngleUnit
+    {
+        Degree,
+        Radian
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics
+{
+    /// <summary>
+    /// Represents a value between [limit, +infinity [
+    /// </summary>
+    public class MinimumValueConstraint<T> : IValueLimitConstraint<T>
+        where T : IComparable<T>
+    {
+        private readonly TypeConstraint m_typeConstraint = new TypeConstraint(typeof(T));
+
+        /// <summary>
+        /// Constructs a new <see cref="MinimumValueConstraint{T}"/>.
+        /// </summary>
+        /// <param name="limit">The minimum value allowed.</param>
+        public MinimumValueConstraint(T limit)
+        {
+            Limit = limit;
+        }
+
+        /// <inheritdoc/>
+        public T Limit { get; }
+
+        /// <inheritdoc />
+        public bool IsSatisfiedBy(object obj)
+        {
+            if (!m_typeConstraint.IsSatisfiedBy(obj))
+            {
+                return false;
+            }
+
+            var target = (T)obj;
+
+            return Limit.CompareTo(target) <= 0;
+        }
+    }
+}

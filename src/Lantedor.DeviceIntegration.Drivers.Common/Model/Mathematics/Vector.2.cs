@@ -1,0 +1,8 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics
+{
+    public enum VectorOrientation
+    {
+        Row,
+        Column
+    }
+}

@@ -1,0 +1,8 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model
+{
+    public enum PinState
+    {
+        Active,
+        Normal
+    }
+}

@@ -1,0 +1,7 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model
+{
+    public enum TimeServerProtocol
+    {
+        Ntp
+    }
+}

@@ -1,0 +1,10 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Model
+{
+    public enum WideDynamicRangeMode
+    {
+        Off,
+        Low,
+        Medium,
+        High
+    }
+}

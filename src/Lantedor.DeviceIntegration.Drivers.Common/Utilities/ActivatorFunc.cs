@@ -1,0 +1,4 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common.Utilities
+{
+    public delegate object ActivatorFunc(params object[] args);
+}

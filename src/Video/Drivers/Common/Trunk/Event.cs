@@ -1,0 +1,11 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common
+{
+    /// <summary>
+    /// State of event
+    /// </summary>
+    public enum EventState
+    {
+        Off,
+        On
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Lantedor.DeviceIntegration.Drivers.Common.Bootstrap
+{
+    public interface IDriverBootstrapFactory
+    {
+        IDriverBootstrap Create(Guid driverId);
+    }
+}

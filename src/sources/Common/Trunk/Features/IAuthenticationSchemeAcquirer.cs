@@ -1,0 +1,11 @@
+using System.Threading;
+using System.Threading.Tasks;
+using Lantedor.DeviceIntegration.Protocol.Common;
+
+namespace Lantedor.DeviceIntegration.Drivers.Common.Features
+{
+    public interface IAuthenticationSchemeAcquirer : IFeature
+    {
+        Task<AuthenticationScheme> AcquireAsync(CancellationToken ct);
+    }
+}

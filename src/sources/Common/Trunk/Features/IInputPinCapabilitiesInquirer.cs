@@ -1,0 +1,11 @@
+using System.Threading;
+using System.Threading.Tasks;
+using Lantedor.DeviceIntegration.Drivers.Common.Model;
+
+namespace Lantedor.DeviceIntegration.Drivers.Common.Features
+{
+    public interface IInputPinCapabilitiesInquirer : IFeature
+	{
+		Task<InputPinCapabilities> InquireAsync(CancellationToken ct);
+	}
+}

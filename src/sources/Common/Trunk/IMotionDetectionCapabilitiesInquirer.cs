@@ -1,0 +1,11 @@
+using System.Threading;
+using System.Threading.Tasks;
+using Lantedor.DeviceIntegration.Drivers.Common.Features;
+
+namespace Lantedor.DeviceIntegration.Drivers.Common
+{
+    public interface IMotionDetectionCapabilitiesInquirer : IFeature
+    {
+        Task<MotionDetectionCapabilities> InquireAsync(CancellationToken ct);
+    }
+}

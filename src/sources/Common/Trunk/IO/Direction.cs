@@ -1,0 +1,10 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common
+{
+    public enum Direction
+    {
+        In,
+        Left,
+        Right,
+        Out
+    }
+}

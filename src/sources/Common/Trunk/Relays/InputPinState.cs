@@ -1,0 +1,8 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common
+{
+    public enum InputPinState
+    {
+        Active,
+        Normal
+    }
+}

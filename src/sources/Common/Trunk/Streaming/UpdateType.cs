@@ -1,0 +1,8 @@
+namespace Lantedor.DeviceIntegration.Drivers.Common
+{
+    public enum UpdateType
+    {
+        Punctual,
+        Summary
+    }
+}
