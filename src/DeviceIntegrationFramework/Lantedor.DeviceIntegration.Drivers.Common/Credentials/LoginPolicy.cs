@@ -79,7 +79,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model
                 m_logger.Warning?.Trace(jsonEx, $"{nameof(LoginPolicyUpdater)} - Serialization or Deserialization of login policy has failed");
                 return m_originalSerializedLoginPolicy ?? JsonConvert.SerializeObject(new LoginPolicy(new CredentialPolicy()));
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 m_logger.Warning?.Trace(ex, $"{nameof(LoginPolicyUpdater)} - Unknown error occured while trying to update or add login policy");
                 return m_originalSerializedLoginPolicy ?? JsonConvert.SerializeObject(new LoginPolicy(new CredentialPolicy()));

@@ -3,7 +3,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model
     /// <summary>
     /// Provides capability information for device discovery sequence.
     /// </summary>
-    public sealed class DeviceDiscoveryCapabilities
+    public sealed partial record DeviceDiscoveryCapabilities
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="DeviceDiscoveryCapabilities"/> class.

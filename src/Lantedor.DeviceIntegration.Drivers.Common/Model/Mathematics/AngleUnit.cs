@@ -3,6 +3,8 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics
     public enum AngleUnit
     {
         Degree,
-        Radian
+        Radian,
+        Turn,
+        Gradian
     }
 }

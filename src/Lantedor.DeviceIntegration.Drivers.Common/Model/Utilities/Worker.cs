@@ -21,7 +21,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Utilities
                 {
                     action.Invoke();
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     s_logger.Warning?.Trace(ex, ExceptionLogMessage, callStack);
                 }
@@ -38,7 +38,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Utilities
                 {
                     await asyncFunc.Invoke();
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     s_logger.Warning?.Trace(ex, ExceptionLogMessage, callStack);
                 }

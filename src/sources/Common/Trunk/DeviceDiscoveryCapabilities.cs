@@ -1,6 +1,6 @@
 namespace Lantedor.DeviceIntegration.Drivers.Common.Model
 {
-    public record DeviceDiscoveryCapabilities
+    public partial record DeviceDiscoveryCapabilities
     {
         public DeviceDiscoveryCapabilities(bool staticIp, bool dynamicIp)
         {

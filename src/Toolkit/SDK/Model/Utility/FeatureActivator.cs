@@ -31,7 +31,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Utilities
                     ActivatorFunc activator = ObjectActivator.GetActivator(implementationType);
                     activators.Add(featureInterface, activator);
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     s_logger.Warning?.Trace(ex, $"Exception occured while trying to create feature implementation activator for {implementationType}");
                 }
