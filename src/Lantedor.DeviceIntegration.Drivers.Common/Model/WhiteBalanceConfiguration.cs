@@ -52,7 +52,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model
                 return true;
             }
 
-            return Mode.Equals(other.Mode);
+            return Mode.Equals(other.Mode) && RedGain.Equals(other.RedGain) && BlueGain.Equals(other.BlueGain);
         }
 
         /// <inheritdoc />

@@ -33,7 +33,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common
         {
             const uint multiplier = 100;
             const uint percentageMinimum = Minimum;
-            m_value = ((float)value * multiplier) + percentageMinimum;
+            m_value = ((double)value * multiplier) + percentageMinimum;
         }
 
         /// <summary>
