@@ -44,6 +44,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
                 new[] { new TemperatureDetectionZone(1, new[] { new Point(0, 0), new Point(x, 50.5) }) });
 
             Assert.Equal(Regions(s_source, 10), Regions(s_source, 10));
+            Assert.Equal(Regions(s_source, 10).GetHashCode(), Regions(s_source, 10).GetHashCode());
             Assert.NotEqual(Regions(s_source, 10), Regions(s_source, 20));
             Assert.NotEqual(Regions(s_source, 10), Regions(Guid.NewGuid(), 10));
             Assert.Throws<ArgumentNullException>("temperatureDetectionZones", () => new TemperatureDetectionRegionsEvent(new GuidIdentity(), null!));

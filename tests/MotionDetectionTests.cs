@@ -17,12 +17,14 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
             var configuration = new MotionDetectionConfiguration(true, new[] { Zone(50.5) });
 
             Assert.Equal(Zone(50.5), Zone(50.5));
+            Assert.Equal(Zone(50.5).GetHashCode(), Zone(50.5).GetHashCode());
             Assert.NotEqual(Zone(50.5), Zone(60));
             Assert.NotEqual(Zone(50.5), Zone(50.5, 80));
             Assert.NotEqual(Zone(50.5), new MotionZoneConfiguration(1, null, null, new Threshold(60, 40)));
             Assert.Equal(new MotionZoneConfiguration(1, null, null, null), new MotionZoneConfiguration(1, null, null, null));
 
             Assert.Equal(configuration, new MotionDetectionConfiguration(true, new[] { Zone(50.5) }));
+            Assert.Equal(configuration.GetHashCode(), new MotionDetectionConfiguration(true, new[] { Zone(50.5) }).GetHashCode());
             Assert.NotEqual(configuration, new MotionDetectionConfiguration(true, new[] { Zone(60) }));
             Assert.Equal(new MotionDetectionConfiguration(false, new[] { Zone(50.5) }), configuration.WithIsEnabled(false));
             Assert.Equal(new MotionDetectionConfiguration(true, new[] { Zone(60) }), configuration.WithMotionZoneConfigs(new[] { Zone(60) }));

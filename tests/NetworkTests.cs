@@ -41,6 +41,9 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
             NetworkInterface built = new NetworkInterfaceBuilder().WithName("eth0").WithIPv4Configuration(ipv4).WithIPv6Configuration(ipv6).WithIsEnabled(true).Build();
 
             Assert.Equal(new NetworkInterface("eth0", s_currentIPv4, s_currentIPv6, true), built);
+            Assert.False(built.Equals(new NetworkInterface("eth0", null, null, true)));
+            Assert.True(new NetworkInterface("eth0", null, new IPv6ConfigurationBuilder().Build(), true).Equals(
+                new NetworkInterface("eth0", null, new IPv6ConfigurationBuilder().Build(), true)));
         }
 
         [Fact]

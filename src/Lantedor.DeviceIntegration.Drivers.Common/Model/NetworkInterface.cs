@@ -56,8 +56,8 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model
 
             return
                 Equals(IsEnabled, other.IsEnabled) &&
-                IPv4Configuration.Equals(other.IPv4Configuration) &&
-                IPv6Configuration.Equals(other.IPv6Configuration) &&
+                (IPv4Configuration?.Equals(other.IPv4Configuration) ?? other.IPv4Configuration is null) &&
+                (IPv6Configuration?.Equals(other.IPv6Configuration) ?? other.IPv6Configuration is null) &&
                 string.Equals(Name, other.Name);
         }
 

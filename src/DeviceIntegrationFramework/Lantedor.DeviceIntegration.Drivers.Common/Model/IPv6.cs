@@ -99,7 +99,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model
         public bool Equals(IPv6Configuration other)
         {
             return other != null 
-                   && Addresses.SequenceEqual(other.Addresses) 
+                   && EquatableHelpers.ListEquals(Addresses, other.Addresses) 
                    && Equals(DefaultGateway, other.DefaultGateway) 
                    && Equals(IsEnabled, other.IsEnabled);
         }

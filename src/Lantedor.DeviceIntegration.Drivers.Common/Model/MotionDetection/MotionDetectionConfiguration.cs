@@ -92,7 +92,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common
         {
             unchecked
             {
-                return (IsEnabled.GetHashCode() * 397) ^ (MotionZoneConfigs != null ? MotionZoneConfigs.GetHashCode() : 0);
+                return (IsEnabled.GetHashCode() * 397) ^ (MotionZoneConfigs != null ? MotionZoneConfigs.Aggregate(0, (current, zone) => (current * 397) ^ (zone?.GetHashCode() ?? 0)) : 0);
             }
         }
 

@@ -84,7 +84,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common
         {
             unchecked
             {
-                var hashCode = Boundaries != null ? Boundaries.GetHashCode() : 0;
+                var hashCode = Boundaries != null ? Boundaries.Aggregate(0, (current, point) => (current * 397) ^ (point?.GetHashCode() ?? 0)) : 0;
                 hashCode = (hashCode * 397) ^ Id.GetHashCode();
                 hashCode = (hashCode * 397) ^ (Sensitivity.HasValue ? Sensitivity.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (Threshold != null ? Threshold.GetHashCode() : 0);

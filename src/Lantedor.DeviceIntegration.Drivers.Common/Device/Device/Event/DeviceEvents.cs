@@ -57,6 +57,6 @@ namespace Lantedor.DeviceIntegration.Drivers.Common
         }
 
         /// <inheritdoc cref="System.Object.GetHashCode"/>
-        public override int GetHashCode() => base.GetHashCode() * 397 ^ TemperatureDetectionZones.GetHashCode();
+        public override int GetHashCode() => base.GetHashCode() * 397 ^ TemperatureDetectionZones.Aggregate(0, (current, zone) => (current * 397) ^ (zone?.GetHashCode() ?? 0));
     }
 }
