@@ -21,13 +21,13 @@ namespace Lantedor.DeviceIntegration.Drivers.Common
             (
                 new ValueConstraint<Angle>
                 {
-                    MinimumValueConstraint = new MinimumValueConstraint<Angle>(new Angle((double) 0, AngleUnit.Degree)),
-                    MaximumValueConstraint = new MaximumValueConstraint<Angle>(new Angle((double) 360, AngleUnit.Degree))
+                    MinimumValueConstraint = new MinimumValueConstraint<Angle>(new Angle(0, AngleUnit.Degree)),
+                    MaximumValueConstraint = new MaximumValueConstraint<Angle>(new Angle(360, AngleUnit.Degree))
                 },
                 new ValueConstraint<Angle>
                 {
-                    MinimumValueConstraint = new MinimumValueConstraint<Angle>(new Angle((double) -180, AngleUnit.Degree)),
-                    MaximumValueConstraint = new MaximumValueConstraint<Angle>(new Angle((double) 180, AngleUnit.Degree))
+                    MinimumValueConstraint = new MinimumValueConstraint<Angle>(new Angle(-180, AngleUnit.Degree)),
+                    MaximumValueConstraint = new MaximumValueConstraint<Angle>(new Angle(180, AngleUnit.Degree))
                 },
                 new ValueConstraint<Magnification>
                 {
@@ -43,13 +43,13 @@ namespace Lantedor.DeviceIntegration.Drivers.Common
             (
                 new ValueConstraint<Angle>
                 {
-                    MinimumValueConstraint = new MinimumValueConstraint<Angle>(new Angle((double) -360, AngleUnit.Degree)),
-                    MaximumValueConstraint = new MaximumValueConstraint<Angle>(new Angle((double) 360, AngleUnit.Degree))
+                    MinimumValueConstraint = new MinimumValueConstraint<Angle>(new Angle(-360, AngleUnit.Degree)),
+                    MaximumValueConstraint = new MaximumValueConstraint<Angle>(new Angle(360, AngleUnit.Degree))
                 },
                 new ValueConstraint<Angle>
                 {
-                    MinimumValueConstraint = new MinimumValueConstraint<Angle>(new Angle((double) -360, AngleUnit.Degree)),
-                    MaximumValueConstraint = new MaximumValueConstraint<Angle>(new Angle((double) 360, AngleUnit.Degree))
+                    MinimumValueConstraint = new MinimumValueConstraint<Angle>(new Angle(-360, AngleUnit.Degree)),
+                    MaximumValueConstraint = new MaximumValueConstraint<Angle>(new Angle(360, AngleUnit.Degree))
                 },
                 new ValueConstraint<Magnification>
                 {

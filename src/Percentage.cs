@@ -32,8 +32,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common
         public Percentage(NormalizedValue value)
         {
             const uint multiplier = 100;
-            const uint percentageMinimum = Minimum;
-            m_value = ((double)value * multiplier) + percentageMinimum;
+            m_value = ((double)value * multiplier) + Minimum;
         }
 
         /// <summary>
@@ -121,8 +120,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common
         public NormalizedValue Normalized()
         {
             const double multiplier = 100;
-            const double percentageMinimum = Minimum;
-            return new NormalizedValue((m_value - percentageMinimum) / multiplier);
+            return new NormalizedValue((m_value - Minimum) / multiplier);
         }
     }
 }

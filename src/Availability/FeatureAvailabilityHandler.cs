@@ -49,14 +49,14 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Availability
 
         private static State OverrideAvailabilityBasedOnConfig(string modelName, FeatureAvailabilityConfig featureAvailabilityConfig)
         {
-            var availableFeature = featureAvailabilityConfig.Availability;
+            var availability = featureAvailabilityConfig.Availability;
             if (featureAvailabilityConfig.ModelCondition is not null 
                 && !featureAvailabilityConfig.ModelCondition.IsSatisfiedBy(modelName))
             {
-                availableFeature = availableFeature == State.Available ? State.Unavailable : State.Available;
+                availability = availability == State.Available ? State.Unavailable : State.Available;
             }
 
-            return availableFeature;
+            return availability;
         }
 
         private bool IsFeatureImplementationAvailableForModel(FeatureImplementation featureImplementation, string modelName)

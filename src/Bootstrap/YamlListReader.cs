@@ -32,7 +32,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Bootstrap
         internal static IEnumerable<T> DeserializeYaml(TextReader reader)
         {
             var deserializer = new DeserializerBuilder()
-                .WithNamingConvention(new CamelCaseNamingConvention())
+                .WithNamingConvention(CamelCaseNamingConvention.Instance)
                 .Build();
 
             var result = deserializer.Deserialize<List<T>>(reader);

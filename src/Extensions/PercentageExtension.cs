@@ -32,7 +32,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Extensions
                 return null;
             }
 
-            return RangeConverter.Convert(new Range<int>(0, 100), genericPlusRange, (int)(double)percentage.Value);
+            return RangeConverter.Convert(new Range<int>((int)Percentage.Minimum, (int)Percentage.Maximum), genericPlusRange, (int)(double)percentage.Value);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model
         /// <param name="width">The width of the resolution in pixel.</param>
         /// <param name="height">The height of the resolution in pixel.</param>
         public Resolution(uint width, uint height)
-            : this(width, height, Common.Model.VideoStandard.Ntsc)
+            : this(width, height, VideoStandard.Ntsc)
         {
         }
 
@@ -36,7 +36,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model
         /// </summary>
         /// <param name="resolution">The string representing the resolution following this format: <c>{Width}x{Height}</c>.</param>
         public Resolution(string resolution)
-            : this(resolution, Common.Model.VideoStandard.Ntsc)
+            : this(resolution, VideoStandard.Ntsc)
         {
         }
 

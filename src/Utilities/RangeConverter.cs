@@ -17,14 +17,14 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Utilities
 
         public static float Convert(Range<float> originalRange, Range<float> newRange, float value)
         {
-            return System.Convert.ToSingle(ConvertInternal(System.Convert.ToDouble(originalRange.Minimum), System.Convert.ToDouble(originalRange.Maximum), System.Convert.ToDouble(newRange.Minimum), System.Convert.ToDouble(newRange.Maximum), System.Convert.ToDouble(value)));
+            return (float)ConvertInternal(originalRange.Minimum, originalRange.Maximum, newRange.Minimum, newRange.Maximum, value);
         }
 
         public static float? Convert(Range<float> originalRange, Range<float> newRange, float? value)
         {
             return value == null
-                ? (float?) null
-                : System.Convert.ToSingle(ConvertInternal(System.Convert.ToDouble(originalRange.Minimum), System.Convert.ToDouble(originalRange.Maximum), System.Convert.ToDouble(newRange.Minimum), System.Convert.ToDouble(newRange.Maximum), System.Convert.ToDouble(value.Value)));
+                ? null
+                : (float)ConvertInternal(originalRange.Minimum, originalRange.Maximum, newRange.Minimum, newRange.Maximum, value.Value);
         }
 
         public static int Convert(Range<int> originalRange, Range<int> newRange, int value)
@@ -35,9 +35,8 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Utilities
         public static int? Convert(Range<int> originalRange, Range<int> newRange, int? value)
         {
             return value == null
-                ? (int?) null
+                ? null
                 : (int)Math.Round(ConvertInternal(originalRange.Minimum, originalRange.Maximum, newRange.Minimum, newRange.Maximum, value.Value), 0);
-            
         }
 
         public static uint Convert(Range<uint> originalRange, Range<uint> newRange, uint value)
@@ -48,7 +47,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Utilities
         public static uint? Convert(Range<uint> originalRange, Range<uint> newRange, uint? value)
         {
             return value == null
-                ? (uint?) null
+                ? null
                 : (uint)Math.Round(ConvertInternal(originalRange.Minimum, originalRange.Maximum, newRange.Minimum, newRange.Maximum, value.Value), 0);
         }
 
@@ -71,7 +70,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Utilities
         private static double? ConvertInternal(double originalMinimum, double originalMaximum, double newMinimum, double newMaximum, double? valueToConvert)
         {
             return valueToConvert == null
-                ? (double?) null
+                ? null
                 : ConvertInternal(originalMinimum, originalMaximum, newMinimum, newMaximum, valueToConvert.Value);
         }
     }
