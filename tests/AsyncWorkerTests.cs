@@ -8,7 +8,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 17: background work.
+    /// Background work.
     /// </summary>
     public class AsyncWorkerTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 20: configurations are equal exactly when all their values are.
+    /// Configurations are equal exactly when all their values are.
     /// </summary>
     public class ConfigurationEqualityTests
     {

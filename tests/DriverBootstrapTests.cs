@@ -14,7 +14,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Jobs 1 and 2: the stand-in driver loaded by id from a YAML list, then used through its interface.
+    /// The stand-in driver loaded by id from a YAML list, then used through its interface.
     /// These tests read the working folder, so they stay in one class and never run side by side.
     /// </summary>
     public class DriverBootstrapTests

@@ -6,7 +6,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 14: device events.
+    /// Device events.
     /// </summary>
     public class EventTests
     {

@@ -15,7 +15,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Jobs 3 and 4: a driver assembly's features, and which of them a device model has.
+    /// A driver assembly's features, and which of them a device model has.
     /// </summary>
     public class FeatureDiscoveryTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 16: identities and MAC addresses.
+    /// Identities and MAC addresses.
     /// </summary>
     public class IdentityTests
     {

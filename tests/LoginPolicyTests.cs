@@ -5,7 +5,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 13: merging login policies.
+    /// Merging login policies.
     /// </summary>
     public class LoginPolicyTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 10: matrix and vector products and equality, coordinate spaces.
+    /// Matrix and vector products and equality, coordinate spaces.
     /// </summary>
     public class MathematicsTests
     {

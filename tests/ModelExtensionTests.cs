@@ -9,7 +9,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Jobs 18 and 19: streaming connection types and driver errors.
+    /// Streaming connection types and driver errors.
     /// </summary>
     public class ModelExtensionTests
     {

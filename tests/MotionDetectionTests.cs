@@ -4,7 +4,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 15: motion zones and detection configuration, thresholds, capabilities.
+    /// Motion zones and detection configuration, thresholds, capabilities.
     /// </summary>
     public class MotionDetectionTests
     {

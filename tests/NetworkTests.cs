@@ -11,7 +11,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 7: network configuration builders, their validation and the network helpers (documentation address ranges only).
+    /// Network configuration builders, their validation and the network helpers (documentation address ranges only).
     /// </summary>
     public class NetworkTests
     {

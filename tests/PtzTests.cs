@@ -6,7 +6,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 9: angles, PTZ positions constrained to the generic API spaces, speeds.
+    /// Angles, PTZ positions constrained to the generic API spaces, speeds.
     /// </summary>
     public class PtzTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 6: driver settings and feature flags (process-wide, so they stay in this one class).
+    /// Driver settings and feature flags (process-wide, so they stay in this one class).
     /// </summary>
     public class SettingsTests
     {

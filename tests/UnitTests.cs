@@ -7,7 +7,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 11: indices, steps, resolutions, frequencies.
+    /// Indices, steps, resolutions, frequencies.
     /// </summary>
     public class UnitTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 8: ranges, range conversion, percentages and normalized values.
+    /// Ranges, range conversion, percentages and normalized values.
     /// </summary>
     public class ValueRangeTests
     {

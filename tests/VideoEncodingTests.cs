@@ -7,7 +7,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 12: video encoding profiles, coding specific settings and capabilities.
+    /// Video encoding profiles, coding specific settings and capabilities.
     /// </summary>
     public class VideoEncodingTests
     {

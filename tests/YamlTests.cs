@@ -8,7 +8,7 @@ using Xunit;
 namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
 {
     /// <summary>
-    /// Job 5: YAML configuration files.
+    /// YAML configuration files.
     /// </summary>
     public class YamlTests
     {
