@@ -108,7 +108,8 @@ namespace Lantedor.DeviceIntegration.Drivers.Common
         }
 
         /// <inheritdoc cref="object.GetHashCode"/>
-        public override int GetHashCode() => m_value.GetHashCode();
+        // Values equal within the tolerance of IsEquivalentTo can differ, so the value takes no part in the hash.
+        public override int GetHashCode() => 0;
 
         /// <inheritdoc cref="object.ToString()"/>
         public override string ToString() => $"{m_value} %";

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics;
 using Xunit;
 
@@ -42,6 +43,8 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
             Assert.True(Create(1, 2, 0.3, 1) != Create(2, 1, 0.3, 1));
             Assert.True(new Vector(new[] { 0.1 + 0.2 }) == new Vector(new[] { 0.3 }));
             Assert.True(new Vector(new[] { 0.3 }) != new Vector(new[] { 0.3, 0 }));
+            Assert.Single(new HashSet<Matrix> { Create(1, 2, 0.1 + 0.2, 1), Create(1, 2, 0.3, 1) });
+            Assert.Single(new HashSet<Vector> { new Vector(new[] { 0.1 + 0.2 }), new Vector(new[] { 0.3 }) });
             Assert.True((0.1f + 0.2f).IsEquivalentTo(0.3f));
             Assert.False(0.3.IsEquivalentTo(0.3001));
             Assert.True(0.3.IsEquivalentTo(0.3001, 0.001));

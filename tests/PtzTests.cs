@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics;
 using Lantedor.DeviceIntegration.Drivers.Common.Model.Ptz;
 using Xunit;
@@ -35,6 +36,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
             Assert.Equal(PtzCoordinate.Create(10, -170, 100), PtzCoordinate.Create(370, 190, 150).ConstrainToAbsoluteSpace());
             Assert.Equal(PtzCoordinate.Create(350, 160, 1), PtzCoordinate.Create(-10, -200, 0.5).ConstrainToAbsoluteSpace());
             Assert.Equal(PtzCoordinate.Create(90, 45, 2), PtzCoordinate.Create(90, 45, 2).ConstrainToAbsoluteSpace());
+            Assert.Single(new HashSet<PtzCoordinate> { PtzCoordinate.Create(0.1 + 0.2, 0, 1.1 + 2.2), PtzCoordinate.Create(0.3, 0, 3.3) });
         }
 
         [Fact]

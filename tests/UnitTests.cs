@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Lantedor.DeviceIntegration.Drivers.Common.Model;
 using Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics;
 using Lantedor.DeviceIntegration.Drivers.Common.Utilities;
@@ -72,6 +73,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
             Assert.Equal(2.5, new Frequency(2500).ToKilo());
             Assert.True(new Frequency(50) < new Frequency(60));
             Assert.True(new Frequency(0.1 + 0.2) == new Frequency(0.3));
+            Assert.Single(new HashSet<Frequency> { new Frequency(0.1 + 0.2), new Frequency(0.3) });
         }
     }
 }

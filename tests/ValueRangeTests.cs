@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Lantedor.DeviceIntegration.Drivers.Common.Extensions;
 using Lantedor.DeviceIntegration.Drivers.Common.Utilities;
 using Xunit;
@@ -45,6 +46,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Tests
             Assert.Equal(1, new NormalizedValue(1.0000001, 0.001).Value);
 
             Assert.Equal(new Percentage(30), new Percentage(new NormalizedValue(0.3)));
+            Assert.Single(new HashSet<Percentage> { 0.1 + 0.2, 0.3 });
             for (var value = 0; value <= 100; value++)
             {
                 var percentage = new Percentage(value);

@@ -133,7 +133,8 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            return Degrees.GetHashCode() * 397;
+            // Values equal within the tolerance of IsEquivalentTo can differ, so the value takes no part in the hash.
+            return 0;
         }
 
         /// <inheritdoc />

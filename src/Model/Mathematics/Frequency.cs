@@ -115,7 +115,8 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            return m_value.GetHashCode();
+            // Values equal within the tolerance of IsEquivalentTo can differ, so the value takes no part in the hash.
+            return 0;
         }
 
         /// <summary>

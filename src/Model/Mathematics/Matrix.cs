@@ -172,8 +172,8 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics
             var initialHashCode = Columns;
             initialHashCode = (initialHashCode * 397) ^ Rows;
 
-            return Elements
-                .Aggregate(initialHashCode, (current, value) => current * 397 ^ value.GetHashCode());
+            // Equal elements may differ within the tolerance of IsEquivalentTo, so only the dimensions are hashed.
+            return initialHashCode;
         }
 
         /// <summary>

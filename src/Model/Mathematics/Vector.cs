@@ -128,8 +128,8 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics
         {
             var initialHashCode = Length;
 
-            return Elements
-                .Aggregate(initialHashCode, (current, value) => current * 397 ^ value.GetHashCode());
+            // Equal elements may differ within the tolerance of IsEquivalentTo, so only the length is hashed.
+            return initialHashCode;
         }
 
         /// <summary>

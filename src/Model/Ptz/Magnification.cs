@@ -145,7 +145,8 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model.Ptz
         /// <returns>A hash code for the current object.</returns>
         public override int GetHashCode()
         {
-            return Power.GetHashCode();
+            // Values equal within the tolerance of IsEquivalentTo can differ, so the value takes no part in the hash.
+            return 0;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model.Ptz
         private readonly int m_speed;
 
         /// <summary>
-        /// Initializes a new instance of <see cref="Speed"/> structure. Range must be [1,100]
+        /// Initializes a new instance of <see cref="Speed"/> structure. Range must be [-100,100]
         /// </summary>
         /// <param name="speed"> Rotation speed in percentage</param>
         public Speed(int speed)
