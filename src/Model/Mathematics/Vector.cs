@@ -126,10 +126,8 @@ namespace Lantedor.DeviceIntegration.Drivers.Common.Model.Mathematics
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            var initialHashCode = Length;
-
             // Equal elements may differ within the tolerance of IsEquivalentTo, so only the length is hashed.
-            return initialHashCode;
+            return Length;
         }
 
         /// <summary>
